@@ -1,12 +1,13 @@
 using System;
 using System.Windows;
+using ElleTorPortalInterface.PortalOrder;
 
 namespace VelleVan
 {
     /// <summary>
     /// 포탈과 Logic, GUI 간 LocalEvent를 통한 메세지 중재자
     /// </summary>
-    public partial class ZenviNiaMessageGUIPortalControlLevel3 : ZenviNiaMessageHandler<Consts.SiSMessageGUIPortalControlData>
+    public partial class ZenviNiaMessageGUIPortalControlLevel3 : ZenviNiaMessageHandler<SiSMessageGUIPortalControlData>
     {
         unsafe protected override Delegate CreateProxy()
         {
@@ -22,7 +23,7 @@ namespace VelleVan
     /// <summary>
     /// 포탈과 Logic, GUI 간 LocalEvent를 통한 메세지 중재자
     /// </summary>
-    public partial class ZenviNiaMessageGUIPortalOrderLevel3 : ZenviNiaMessageHandler<Consts.SiSPortalComOrder>
+    public partial class ZenviNiaMessageGUIPortalOrderLevel3 : ZenviNiaMessageHandler<SiCPortalOrder>
     {
         unsafe protected override Delegate CreateProxy()
         {

@@ -14,6 +14,19 @@ namespace VelleVan
 		#endregion
 
 
+		#region Constructors
+
+		/// <summary>
+		/// nameSpace prefixes the Lua names of the functions; an empty one means none.
+		/// </summary>
+		protected SiCLuaGlue(string nameSpace)
+		{
+			this.nameSpace = nameSpace ?? string.Empty;
+		}
+
+		#endregion
+
+
 		#region Methods
 
 		public override void RegisterLuaFunctions(System.ComponentModel.ISynchronizeInvoke synchronizeInvoke)

@@ -13,6 +13,6 @@ namespace VelleVan
         public string m_sBlockColorName;
         public string m_sMaterialName;
         public string m_sDeviceName;
-        public List<SiSRestorationElement> m_aRestorationElementList;
+        public List<SiSBridgeElementInfo> m_aRestorationElementList;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using static ElleTorPortalInterface.SiCPortalControlData;
 
 namespace VelleVan
 {   

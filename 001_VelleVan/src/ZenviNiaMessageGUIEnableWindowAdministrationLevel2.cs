@@ -7,7 +7,7 @@ namespace VelleVan
     using System.Runtime.InteropServices;
     using VelleVan.Consts;
     
-    public class ZenviNiaMessageGUIEnableWindowAdministrationLevel2 : ZenviNiaMessageHandlerImpl
+    public partial class ZenviNiaMessageGUIEnableWindowAdministrationLevel2 : ZenviNiaMessageHandlerImpl
     {
         /// <summary>
         /// The flag is marshalled as a one-byte value.

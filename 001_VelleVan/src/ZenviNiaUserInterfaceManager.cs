@@ -26,6 +26,10 @@ namespace VelleVan
 
         public ZenviNiaUserInterfaceManager()
         {
+            m_dictScenes = new Dictionary<ED3DImageScenes, SiCAPID3DImageScene>();
+            m_dictAcq = new Dictionary<ED3DImageAcq, SiCAPID3DImageAcq>();
+            m_showUserNotificationCallback = new ZenviNiaShowUserNotificationCallback();
+            m_getSystemInformationManagerValueCallback = new ZenviNiaGetSystemInformationManagerValueCallback();
         }
 
 

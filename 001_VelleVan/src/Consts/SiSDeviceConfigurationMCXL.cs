@@ -2,7 +2,6 @@
 
 using System;
 
-using NSAlgo.Native;
 using System.Windows.Forms;
 
 #endregion
