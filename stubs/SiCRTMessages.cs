@@ -70,7 +70,7 @@ public static unsafe class SiCRTMessageDispatcher
 
     /// <summary>
     /// Keeps pfnCallback for messages of nType. pfnSetMessage, where given, is handed each message
-    /// before the callback runs and null after it.
+    /// before the callback runs and answers the message it held; that one is handed back after.
     /// </summary>
     public static bool RegisterCallback(int nType, IntPtr pfnCallback, IntPtr pfnSetMessage)
     {
@@ -102,9 +102,8 @@ public static unsafe class SiCRTMessageDispatcher
             targets = s_registrations.FindAll(r => r.nType == pMessage->m_nType).ToArray();
         foreach (Registration r in targets)
         {
-            var setMessage = (delegate* unmanaged[Cdecl]<SiCRTMessageBase*, void>)r.pfnSetMessage;
-            if (setMessage != null)
-                setMessage(pMessage);
+            var setMessage = (delegate* unmanaged[Cdecl]<SiCRTMessageBase*, SiCRTMessageBase*>)r.pfnSetMessage;
+            SiCRTMessageBase* pHeld = setMessage != null ? setMessage(pMessage) : null;
             switch (pMessage->m_nType)
             {
                 case SiCRTMessageGUIEnableWindowCADLevel2.MessageType:
@@ -122,7 +121,7 @@ public static unsafe class SiCRTMessageDispatcher
                     break;
             }
             if (setMessage != null)
-                setMessage(null);
+                setMessage(pHeld);
         }
     }
 }

@@ -11,10 +11,11 @@ namespace VelleVan
     public abstract class ZenviNiaMessageHandlerImpl : ZenviNiaMessageHandlerBase
     {
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        private unsafe delegate void SetMessageProxy(SiCRTMessageBase* pMessage);
+        private unsafe delegate SiCRTMessageBase* SetMessageProxy(SiCRTMessageBase* pMessage);
 
         private Delegate m_delegate;
-        // rooted while the RT holds its pointer; the RT hands it each message before the proxy runs
+        // rooted while the RT holds its pointer; the RT hands it each message before the proxy
+        // runs, and the message it answers (the one held before) after
         private SetMessageProxy m_setMessageProxy;
 
         /// <summary>
@@ -48,7 +49,7 @@ namespace VelleVan
 
         protected override unsafe Boolean RegisterProxyCallback()
         {
-            m_setMessageProxy = SetMessage;
+            m_setMessageProxy = SwapMessage;
             return SiCRTMessageDispatcher.RegisterCallback(MessageType, _ipProxy, Marshal.GetFunctionPointerForDelegate(m_setMessageProxy));
         }
 
@@ -56,6 +57,13 @@ namespace VelleVan
         {
             SiCRTMessageDispatcher.UnregisterCallback(MessageType, _ipProxy);
             m_setMessageProxy = null;
+        }
+
+        private unsafe SiCRTMessageBase* SwapMessage(SiCRTMessageBase* pMessage)
+        {
+            SiCRTMessageBase* pHeld = GetMessage();
+            SetMessage(pMessage);
+            return pHeld;
         }
 
         /// <summary>

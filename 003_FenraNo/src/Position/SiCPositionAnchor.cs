@@ -10,7 +10,6 @@ namespace FenraNo.Position
 	using System.Windows.Media;
 	using System.Windows.Input;
 
-	using FenraNo.Position.Docking;
 	using FenraNo.Diagnostics;
 
 	/// <summary>
@@ -401,7 +400,7 @@ namespace FenraNo.Position
 			protected void OnItemPropertyChanged(object sender, SiCZPositionItemPropertyChangedArgs args)
 			{
 				SiEZPositionItemProperty property = args.Property;
-				if (property == SiEZPositionItemProperty.IsForeground)
+				if (property == SiEZPositionItemProperty.WantToBeInFrontTriggered)
 					OnPropertyChanged(args);
 				else if (property == SiEZPositionItemProperty.IsInFront)
 				{
@@ -745,12 +744,13 @@ namespace FenraNo.Position
 					Point pt = new Point(X, Y);
 					Rect bounds = SiCWpfTools.GetContentBounds(associatedElement);
 					SiIPositionKey keyPattern = this.KeyPattern;
+					bool searched = searchElements;
 					for (int i = 0; i < n; i++)
 					{
-						// reexecute search-loop if element is not pickable
-						if (!searchElements)
-							if (!pairs[i].SetPosition(pt, xUnit, yUnit, bounds, associatedElement, keyPattern))
-								restart = searchElements = true;
+						// position every element; reexecute search-loop if one is not pickable on a
+						// pass that did not search
+						if (!pairs[i].SetPosition(pt, xUnit, yUnit, bounds, associatedElement, keyPattern) && !searched)
+							restart = searchElements = true;
 					}
 				}
 			}
@@ -830,20 +830,20 @@ namespace FenraNo.Position
 					if (transform == null)
 						return false;
 
-					// In relative units, a coordinate whose position type is not Absolute is
+					// In relative units, a coordinate whose position type is not a plain Value is
 					// swapped for the element's own default, which may also change the unit.
 					if (relativeDefaults != null)
 					{
 						if (xPositionUnit == SiEPositionUnit.Relative)
 						{
 							SiEPositionTypes type = SiCPositionHorizontalConverter.GetPositionType(point.X);
-							if (type != SiEPositionTypes.Absolute)
+							if (type != SiEPositionTypes.Value)
 								point.X = relativeDefaults.GetPositionDefault(type, ref xPositionUnit);
 						}
 						if (yPositionUnit == SiEPositionUnit.Relative)
 						{
 							SiEPositionTypes type = SiCPositionVerticalConverter.GetPositionType(point.Y);
-							if (type != SiEPositionTypes.Absolute)
+							if (type != SiEPositionTypes.Value)
 								point.Y = relativeDefaults.GetPositionDefault(type, ref yPositionUnit);
 						}
 					}

@@ -50,9 +50,9 @@ namespace FenraNo.Position
 
             void item_PropertyChanged(object sender, SiCZPositionItemPropertyChangedArgs e)
             {
-                // A visibility change passes this item as the top candidate, so it can move to the
-                // front; any other change only re-sorts.
-                if (e.Property == EZPositionItemChangeReason.Visibility)
+                // An item that wants to be in front is passed as the top candidate, so it can move
+                // to the front; any other change only re-sorts.
+                if (e.Property == SiEZPositionItemProperty.WantToBeInFrontTriggered)
                     _manager.HandleDependedUIElements(_item);
                 else
                     _manager.HandleDependedUIElements();
@@ -175,8 +175,6 @@ namespace FenraNo.Position
 
         private void Detach(FrameworkElement attachObject)
         {
-            // _commandList is only created once a marked descendant has been found, so
-            // UnRegisterBranch throws if the branch had none.
             _associatedObject.LayoutUpdated -= OnLayoutUpdated;
             UnRegisterBranch();
             _associatedObject = null;
@@ -345,6 +343,9 @@ namespace FenraNo.Position
 
         private void UnRegisterBranch()
         {
+            // _commandList is only created once a marked descendant has been found.
+            if (_commandList == null)
+                return;
             for (int i = _commandList.Count - 1; i >= 0; i--)
             {
                 CmdEntry item = _commandList[i];
@@ -668,14 +669,14 @@ namespace FenraNo.Position
                 if (targetManager == null)
                     _managers.RemoveAt(i);
             }
-            // The list is purged before yielding, but a manager collected between the two loops
-            // can still be yielded as null.
+            // A manager collected between the two loops is purged here, not yielded.
             for (int i = _managers.Count - 1; i >= 0; i--)
             {
                 SiCZPositionManager targetManager = _managers[i].Target as SiCZPositionManager;
                 if (targetManager == null)
                     _managers.RemoveAt(i);
-                yield return targetManager;
+                else
+                    yield return targetManager;
             }
         }
         #endregion

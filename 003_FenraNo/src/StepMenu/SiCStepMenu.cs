@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using FenraNo.Diagnostics;
 using FenraNo.Position;
-using FenraNo.Settings;
 using System.Windows.Automation.Peers;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -166,15 +165,8 @@ namespace FenraNo.StepMenu {
 
                 IsVisibleOut = _isVisibleOutHelp;
             } else if (_isVisibleOutHelp) {
-                foreach (SiCStepMenu item in GetZPositionGroupMembers())
-                    if (item.IsPrimaryVisibility && item._isVisibleOutHelp) {
-                        IsVisibleOut = true;
-                        // The early return skips SaveStatus, so only the other branches persist
-                        // the flags on this call.
-                        return;
-                    }
-
-                IsVisibleOut = false;
+                // A non-primary menu shows only while a primary member of its group shows.
+                IsVisibleOut = GetZPositionGroupMembers().Any(item => item.IsPrimaryVisibility && item._isVisibleOutHelp);
             } else
                 IsVisibleOut = _isVisibleOutHelp;
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using JetBrains.Annotations;
-using FenraNo.Common;
 using FenraNo.Position;
 
 namespace FenraNo.StepMenu
