@@ -88,15 +88,8 @@ public static unsafe class SiCRTPortal
         var blocks = new List<System.IntPtr>();
         var msg = new SiCRTMessageGUIPortalControlLevel3();
         msg.m_base.m_nType = SiCRTMessageGUIPortalControlLevel3.MessageType;
-        var config = data.m_infoConfig;
-        var dongles = new List<string>();
-        config?.m_lstInfoDongle?.ForEach(d => dongles.Add(d?.m_sGUID));
-        msg.m_infoConfig = NewConfig(blocks, dongles, config?.m_infoCamera?.m_sCamera, config?.m_infoCamera?.m_sSerialNumber,
-            config?.m_infoSystem?.m_sMachineName, config?.m_infoSystem?.m_sVendorName, config?.m_infoSystem?.m_sModelName,
-            config?.m_infoSystem?.m_iCPUCount ?? 0, config?.m_infoSystem?.m_iCPUSpeed ?? 0,
-            config?.m_infoSystem?.m_sFeature, config?.m_infoSystem?.m_sOperatingSystem);
-        msg.m_infoProduct.m_sProduct = Str(blocks, data.m_infoProduct?.m_sProduct);
-        msg.m_infoProduct.m_sVersion = Str(blocks, data.m_infoProduct?.m_sVersion);
+        msg.m_infoConfig = NewConfig(blocks, data.m_infoConfig);
+        msg.m_infoProduct = NewProduct(blocks, data.m_infoProduct);
         if (data.m_infoConfigGui != null)
         {
             var gui = (SiCRTPortalGuiConfigurationInfo*)Alloc(blocks, sizeof(SiCRTPortalGuiConfigurationInfo));
@@ -114,15 +107,8 @@ public static unsafe class SiCRTPortal
         var blocks = new List<System.IntPtr>();
         var msg = new SiCRTMessageGUIPortalOrderLevel3();
         msg.m_base.m_nType = SiCRTMessageGUIPortalOrderLevel3.MessageType;
-        var config = order.m_infoConfig;
-        var dongles = new List<string>();
-        config?.m_lstInfoDongle?.ForEach(d => dongles.Add(d?.m_sGUID));
-        msg.m_infoConfig = NewConfig(blocks, dongles, config?.m_infoCamera?.m_sCamera, config?.m_infoCamera?.m_sSerialNumber,
-            config?.m_infoSystem?.m_sMachineName, config?.m_infoSystem?.m_sVendorName, config?.m_infoSystem?.m_sModelName,
-            config?.m_infoSystem?.m_iCPUCount ?? 0, config?.m_infoSystem?.m_iCPUSpeed ?? 0,
-            config?.m_infoSystem?.m_sFeature, config?.m_infoSystem?.m_sOperatingSystem);
-        msg.m_infoProduct.m_sProduct = Str(blocks, order.m_infoProduct?.m_sProduct);
-        msg.m_infoProduct.m_sVersion = Str(blocks, order.m_infoProduct?.m_sVersion);
+        msg.m_infoConfig = NewConfig(blocks, order.m_infoConfig);
+        msg.m_infoProduct = NewProduct(blocks, order.m_infoProduct);
         msg.m_sFileName = Str(blocks, order.m_infoFile?.m_sFileName);
         msg.m_sFileGUID = Str(blocks, order.m_infoFile?.m_sGUID);
         var patient = order.m_infoPatient;
@@ -160,24 +146,47 @@ public static unsafe class SiCRTPortal
         SendAndFree(&msg.m_base, blocks);
     }
 
-    private static SiCRTPortalComConfigurationInfo NewConfig(List<System.IntPtr> blocks, List<string> dongles,
-        string camera, string serial, string machine, string vendor, string model, int cpuCount, int cpuSpeed,
-        string feature, string os)
+    /// <summary>
+    /// The control data and the order carry configuration and product infos of the same shape in
+    /// distinct types, so they are read by member name.
+    /// </summary>
+    private static SiCRTPortalComConfigurationInfo NewConfig(List<System.IntPtr> blocks, dynamic config)
     {
         var info = new SiCRTPortalComConfigurationInfo();
-        info.m_nDongles = dongles.Count;
-        info.m_pDongles = (SiCRTPortalComDongleInfo*)Alloc(blocks, dongles.Count * sizeof(SiCRTPortalComDongleInfo));
-        for (int i = 0; i < dongles.Count; i++)
-            info.m_pDongles[i].m_sGUID = Str(blocks, dongles[i]);
-        info.m_sCamera = Str(blocks, camera);
-        info.m_sSerialNumber = Str(blocks, serial);
-        info.m_sMachineName = Str(blocks, machine);
-        info.m_sVendorName = Str(blocks, vendor);
-        info.m_sModelName = Str(blocks, model);
-        info.m_iCPUCount = cpuCount;
-        info.m_iCPUSpeed = cpuSpeed;
-        info.m_sFeature = Str(blocks, feature);
-        info.m_sOperatingSystem = Str(blocks, os);
+        if (config == null)
+            return info;
+        int count = config.m_lstInfoDongle != null ? config.m_lstInfoDongle.Count : 0;
+        info.m_nDongles = count;
+        info.m_pDongles = (SiCRTPortalComDongleInfo*)Alloc(blocks, count * sizeof(SiCRTPortalComDongleInfo));
+        for (int i = 0; i < count; i++)
+            info.m_pDongles[i].m_sGUID = Str(blocks, (string)config.m_lstInfoDongle[i]?.m_sGUID);
+        if (config.m_infoCamera != null)
+        {
+            info.m_sCamera = Str(blocks, (string)config.m_infoCamera.m_sCamera);
+            info.m_sSerialNumber = Str(blocks, (string)config.m_infoCamera.m_sSerialNumber);
+        }
+        dynamic system = config.m_infoSystem;
+        if (system != null)
+        {
+            info.m_sMachineName = Str(blocks, (string)system.m_sMachineName);
+            info.m_sVendorName = Str(blocks, (string)system.m_sVendorName);
+            info.m_sModelName = Str(blocks, (string)system.m_sModelName);
+            info.m_iCPUCount = system.m_iCPUCount;
+            info.m_iCPUSpeed = system.m_iCPUSpeed;
+            info.m_sFeature = Str(blocks, (string)system.m_sFeature);
+            info.m_sOperatingSystem = Str(blocks, (string)system.m_sOperatingSystem);
+        }
+        return info;
+    }
+
+    private static SiCRTPortalComProductInfo NewProduct(List<System.IntPtr> blocks, dynamic product)
+    {
+        var info = new SiCRTPortalComProductInfo();
+        if (product != null)
+        {
+            info.m_sProduct = Str(blocks, (string)product.m_sProduct);
+            info.m_sVersion = Str(blocks, (string)product.m_sVersion);
+        }
         return info;
     }
 

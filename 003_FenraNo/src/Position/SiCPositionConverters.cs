@@ -38,7 +38,7 @@ namespace FenraNo.Position
         }
     }
 
-    public abstract class SiCPositionCoordinateConverter : TypeConverter
+    public abstract class SiCPositionCoordinateConverter : SiCPositionTextConverter
     {
         private readonly string _lowName;
         private readonly string _highName;
@@ -49,17 +49,8 @@ namespace FenraNo.Position
             _highName = highName;
         }
 
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        protected override object ConvertFromText(string text)
         {
-            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-        }
-
-        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-        {
-            string text = value as string;
-            if (text == null)
-                return base.ConvertFrom(context, culture, value);
-            text = text.Trim();
             if (String.Equals(text, _lowName, StringComparison.OrdinalIgnoreCase))
                 return double.NegativeInfinity;
             if (String.Equals(text, _highName, StringComparison.OrdinalIgnoreCase))
@@ -79,8 +70,8 @@ namespace FenraNo.Position
         }
     }
 
-    /// <summary>Turns a key text into a <see cref="SiCPositionKey"/>.</summary>
-    public class SiCPositionKeyConverter : TypeConverter
+    /// <summary>Base of the converters from the text XAML writes; the text comes trimmed.</summary>
+    public abstract class SiCPositionTextConverter : TypeConverter
     {
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
@@ -90,34 +81,37 @@ namespace FenraNo.Position
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             string text = value as string;
-            return text != null ? new SiCPositionKey(text.Trim()) : base.ConvertFrom(context, culture, value);
+            return text != null ? ConvertFromText(text.Trim()) : base.ConvertFrom(context, culture, value);
+        }
+
+        protected abstract object ConvertFromText(string text);
+    }
+
+    /// <summary>Turns a key text into a <see cref="SiCPositionKey"/>.</summary>
+    public class SiCPositionKeyConverter : SiCPositionTextConverter
+    {
+        protected override object ConvertFromText(string text)
+        {
+            return new SiCPositionKey(text);
         }
     }
 
     /// <summary>Turns a key text into an anchor for that key.</summary>
     public class SiCPositionAnchorConverter : SiCPositionKeyConverter
     {
-        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        protected override object ConvertFromText(string text)
         {
-            return new SiCPositionAnchor((SiIPositionKey)base.ConvertFrom(context, culture, value));
+            return new SiCPositionAnchor((SiIPositionKey)base.ConvertFromText(text));
         }
     }
 
     /// <summary>
     /// Turns "left,top,right,bottom" (relative numbers) into <see cref="SiCPositionDefaults"/>.
     /// </summary>
-    public class SiCPositionDefaultsConverter : TypeConverter
+    public class SiCPositionDefaultsConverter : SiCPositionTextConverter
     {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        protected override object ConvertFromText(string text)
         {
-            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-        }
-
-        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-        {
-            string text = value as string;
-            if (text == null)
-                return base.ConvertFrom(context, culture, value);
             string[] parts = text.Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length != 4)
                 throw new FormatException("Position defaults need four numbers: left,top,right,bottom");
