@@ -1,0 +1,6 @@
+namespace FenraNoExample
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System.Windows;
+using FenraNo.StepMenu;
+
+namespace FenraNoExample
+{
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
+        private void OnScan(object sender, RoutedEventArgs e)
+        {
+            Statebar.State = SiEStatebarStates.TodoCB;
+        }
+
+        private void OnDone(object sender, RoutedEventArgs e)
+        {
+            Statebar.State = SiEStatebarStates.Done;
+        }
+    }
+}
