@@ -68,8 +68,10 @@ namespace FenraNo.StepMenu {
             UpdateVisibility();
         }
 
-        /// <summary>Takes IsOptional and StepMenuItemType from the data item.</summary>
+        /// <summary>Takes IsOptional and StepMenuItemType from the data item; an item that is its
+        /// own container keeps its own.</summary>
         public void PrepareForItem(DependencyObject item) {
+            if (item == this) return;
             SetBinding(IsOptionalProperty, new Binding { Path = new PropertyPath(IsOptionalProperty), Source = item });
             SetBinding(StepMenuItemTypeProperty, new Binding { Path = new PropertyPath(StepMenuItemTypeProperty), Source = item });
         }
