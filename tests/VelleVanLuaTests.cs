@@ -64,7 +64,7 @@ namespace Tests
                 Assert.Equal(new object[] { 11.0, "Hello Ann", 3.0 }, captured);
                 Assert.Contains("cannot now", SiCRTLuaEnvironment.RunScript("Sim.Fail('now')"));
             }
-            Assert.Contains("Sim", SiCRTLuaEnvironment.RunScript("Sim.Add(1, 2)"));
+            Assert.Contains("attempt to call field 'Add'", SiCRTLuaEnvironment.RunScript("Sim.Add(1, 2)"));
         }
 
         [Fact]
