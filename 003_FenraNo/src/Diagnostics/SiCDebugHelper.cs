@@ -35,7 +35,7 @@ namespace FenraNo.Diagnostics
             switch (s_switch.Level)
             {
                 case TraceLevel.Verbose: return SiEDebugReason.Info;
-                case TraceLevel.Info: return SiEDebugReason.Warning;
+                case TraceLevel.Info:
                 case TraceLevel.Warning: return SiEDebugReason.Warning;
                 default: return SiEDebugReason.Error;
             }

@@ -26,7 +26,7 @@ namespace FenraNo
         /// <summary>All visual descendants of root, depth first, parents before their children.</summary>
         public static IEnumerable<DependencyObject> GetChildrenRecursive(DependencyObject root)
         {
-            if (!(root is Visual) && !(root is System.Windows.Media.Media3D.Visual3D))
+            if (!IsVisual(root))
                 yield break;
             int count = VisualTreeHelper.GetChildrenCount(root);
             for (int i = 0; i < count; i++)
@@ -40,7 +40,7 @@ namespace FenraNo
 
         public static void EnumChildrenRecursive<T>(DependencyObject root, EnumChildrenCallback<T> callback, T arg)
         {
-            if (!(root is Visual) && !(root is System.Windows.Media.Media3D.Visual3D))
+            if (!IsVisual(root))
                 return;
             int count = VisualTreeHelper.GetChildrenCount(root);
             for (int i = 0; i < count; i++)
@@ -55,9 +55,13 @@ namespace FenraNo
 
         private static DependencyObject GetParent(DependencyObject element)
         {
-            if (element is Visual || element is System.Windows.Media.Media3D.Visual3D)
-                return VisualTreeHelper.GetParent(element);
-            return LogicalTreeHelper.GetParent(element);
+            return IsVisual(element) ? VisualTreeHelper.GetParent(element) : LogicalTreeHelper.GetParent(element);
+        }
+
+        /// <summary>Only visuals (2D or 3D) have a place in the visual tree.</summary>
+        private static bool IsVisual(DependencyObject element)
+        {
+            return element is Visual || element is System.Windows.Media.Media3D.Visual3D;
         }
     }
 }
