@@ -12,6 +12,9 @@ namespace FenraNoExample
 
         private void OnScan(object sender, RoutedEventArgs e)
         {
+            // both menus are primary, so each shows exactly while its IsVisibleIn holds
+            Acquire.IsVisibleIn = false;
+            Design.IsVisibleIn = true;
             Statebar.State = SiEStatebarStates.TodoCB;
         }
 
