@@ -207,7 +207,8 @@ namespace VelleVan
         /// </summary>
         internal unsafe IntPtr GetLuaCallbackCDeclPointer()
         {
-            if (m_FunctionPointerCDecl == IntPtr.Zero && m_delegate != null)
+            // The magic-function constructor sets m_luaCallbackCDecl without a delegate.
+            if (m_FunctionPointerCDecl == IntPtr.Zero && (m_delegate != null || m_luaCallbackCDecl != null))
             {
                 if (m_luaCallbackCDecl == null)
                 {

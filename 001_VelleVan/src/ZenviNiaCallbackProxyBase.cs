@@ -33,7 +33,11 @@ namespace VelleVan
             if (_delegate != null)
                 return false;
             _delegate = theDelegate;
-            return RegisterImpl();
+            if (RegisterImpl())
+                return true;
+            // A failed registration keeps neither the delegate nor the proxy.
+            Unregister();
+            return false;
         }
         public virtual void Unregister()
         {
@@ -62,8 +66,7 @@ namespace VelleVan
             }
             else
             {
-                IntPtr ptr = Marshal.StringToHGlobalUni(ex.ToString());
-                Marshal.FreeHGlobal(ptr);
+                System.Diagnostics.Trace.WriteLine(ex.ToString());
             }
         }
 
@@ -112,6 +115,7 @@ namespace VelleVan
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
         {
+            Unregister();
         }
         public void Dispose()
         {

@@ -21,6 +21,9 @@ namespace FenraNo.Animation
             {
                 // Keeps the caller's list itself, not a copy, so their later edits show here.
                 frames = value;
+                PropertyChangedEventHandler handler = PropertyChanged;
+                if (handler != null)
+                    handler(this, new PropertyChangedEventArgs("Frames"));
             }
         }
 

@@ -179,10 +179,16 @@ namespace FenraNo.Position
 			// Only the element currently attached is detached; other calls are ignored.
 			if (this.associatedElement == associatedElement)
 			{
+				// The mouse handlers are removed while the element is still known.
+				EnsureCommandConnections(null);
 				this.associatedElement = null;
 				UIElement uie = associatedElement as UIElement;
 				if (uie != null)
 					uie.LayoutUpdated -= uie_LayoutUpdated;
+				// Connected elements are released, so another anchor can connect them.
+				if (positionKeyElementPairs != null)
+					foreach (PositionSetterElementPair pair in positionKeyElementPairs)
+						pair.Disconnect(this);
 				this.positionKeyElementPairs = null;
 			}
 		}
@@ -632,12 +638,12 @@ namespace FenraNo.Position
 				 && p.Y+2 >= mousePoint.Y && p.Y-2 <= mousePoint.Y)
 				{
 					// some moves needed anyway, always do it on every call
+					ZPositionGroup[] groups = zPositionGroups;
 					ZPositionGroup[] handleChilds = null;
-					// Copied so groups can be struck off without altering the anchor's own array;
-					// a struck-off slot means the group is handled once at the end, in the loop
-					// below.
-					if (zPositionGroups != null)
-						handleChilds = (ZPositionGroup[]) zPositionGroups.Clone();
+					// One slot per group of the anchor; a group that owns a clicked item is put in
+					// its slot, so it is handled once at the end, in the loop below.
+					if (groups != null)
+						handleChilds = new ZPositionGroup[groups.Length];
 
 					foreach (PositionSetterElementPair pair in positionKeyElementPairs)
 					{
@@ -655,12 +661,11 @@ namespace FenraNo.Position
 								{
 									SiIZPositionItem zItem = SiCZPositionManager.GetOrInitZPositionItem(elem);
 									SiIZPositionItem zGroup = zItem.ParentZPositionGroup;
-									// Groups that own at least one clicked item stay in the copy
-									// and are set to null in it; only groups whose items were
-									// clicked receive OnAnchorClick below.
-									int idx = Array.IndexOf(handleChilds, zGroup);
+									// Only groups whose items were clicked receive OnAnchorClick
+									// below.
+									int idx = Array.IndexOf(groups, zGroup);
 									if (idx >= 0)
-										handleChilds[idx] = null;
+										handleChilds[idx] = groups[idx];
 								}
 							}
 							// just finally do the command

@@ -161,11 +161,12 @@ namespace FenraNo.Position
         #region Attach-, Detach Handler
 
         /// <summary>
-        /// Only one element is tracked per manager; attaching a second element replaces the first
-        /// without unsubscribing it.
+        /// Only one element is tracked per manager; attaching a second element detaches the first.
         /// </summary>
         private void Attach(FrameworkElement attachObject)
         {
+            if (_associatedObject != null)
+                Detach(_associatedObject);
             _associatedObject = attachObject;
             _associatedObject.LayoutUpdated += OnLayoutUpdated;
             // false marks this pass as the initial one; later layout passes pass true through to
@@ -175,6 +176,9 @@ namespace FenraNo.Position
 
         private void Detach(FrameworkElement attachObject)
         {
+            // Only the element currently attached is detached.
+            if (_associatedObject != attachObject)
+                return;
             _associatedObject.LayoutUpdated -= OnLayoutUpdated;
             UnRegisterBranch();
             _associatedObject = null;
