@@ -337,7 +337,7 @@ namespace VelleVan
     } // ZenviNiaMessageHandler
 
 
-    public abstract class SiCLuaGlueBase : NorveLor
+    public abstract class SiCLuaGlueBase : SiILuaGlue
 	{
 		#region Properties
 		public bool HasHandlers
@@ -357,7 +357,7 @@ namespace VelleVan
 		private List<ZenviNiaLuaHandler> handlerList;
 		#endregion
 
-		#region NorveLor Members
+		#region SiILuaGlue Members
 		public abstract void RegisterLuaFunctions(ComponentModel.ISynchronizeInvoke synchronizeInvoke);
 		public abstract void UnregisterLuaFunctions();
 		#endregion
@@ -571,7 +571,7 @@ namespace VelleVan
 	public class SiCLuaGlueCollection : IDisposable
 	{
 		#region Fields
-		private List<NorveLor> glueList;
+		private List<SiILuaGlue> glueList;
 		private ComponentModel.ISynchronizeInvoke synchronizeInvoke;
 		private SiCLuaHandlerCollection singleHandlers;
 		#endregion
@@ -587,11 +587,11 @@ namespace VelleVan
 		}
 		#endregion
 		#region Methods
-		public void Add(NorveLor glue)
+		public void Add(SiILuaGlue glue)
 		{
 			if (glueList == null)
 			{
-				glueList = new List<NorveLor>();
+				glueList = new List<SiILuaGlue>();
 			}
             // Registration happens before the glue is listed, so a glue whose RegisterLuaFunctions
             // throws never enters the list.
@@ -601,9 +601,9 @@ namespace VelleVan
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public bool Remove(NorveLor glue)
+		public bool Remove(SiILuaGlue glue)
 		{
-			List<NorveLor> glueListTmp = glueList;
+			List<SiILuaGlue> glueListTmp = glueList;
 			if (glueListTmp == null)
 			{
 				return false;
@@ -632,7 +632,7 @@ namespace VelleVan
 
 		public void RemoveAll()
 		{
-            List<NorveLor> glueListTmp = glueList;
+            List<SiILuaGlue> glueListTmp = glueList;
             if (glueListTmp != null)
             {
                 // Walks from the end so that removing an entry does not shift the indices still to
@@ -640,7 +640,7 @@ namespace VelleVan
                 // unregistered only when it was actually removed.
                 for (int i = glueListTmp.Count - 1; i >= 0; i--)
                 {
-                    NorveLor glue = glueList[i];
+                    SiILuaGlue glue = glueList[i];
                     glueListTmp = glueList;
                     if (glueListTmp != null && glueListTmp.Remove(glue))
                     {
@@ -726,7 +726,7 @@ namespace VelleVan
 		#endregion
 
 		#region Internal Members
-		internal List<NorveLor> GlueList
+		internal List<SiILuaGlue> GlueList
 		{
 			get
 			{

@@ -9,16 +9,16 @@ namespace VelleVan
         /// </summary>
         public IntPtr Create(IntPtr hwndWPFFrame, String sWndHostName, Int32 nInitClientWidth, Int32 nInitClientHeight)
         {
-            m_hWndFooDirect3D = SiCRTRenderer.CreateView(hwndWPFFrame, sWndHostName, nInitClientWidth, nInitClientHeight);
-            return m_hWndFooDirect3D;
+            m_hWndDirect3D = SiCRTRenderer.CreateView(hwndWPFFrame, sWndHostName, nInitClientWidth, nInitClientHeight);
+            return m_hWndDirect3D;
         }
 
         public void Destroy()
         {
-            if (m_hWndFooDirect3D != IntPtr.Zero)
+            if (m_hWndDirect3D != IntPtr.Zero)
             {
-                SiCRTRenderer.DestroyView(m_hWndFooDirect3D);
-                m_hWndFooDirect3D = IntPtr.Zero;
+                SiCRTRenderer.DestroyView(m_hWndDirect3D);
+                m_hWndDirect3D = IntPtr.Zero;
             }
         }
     }

@@ -16,14 +16,14 @@ namespace VelleVan
         protected RenderNotifyDelegate   renderNotifyeDelegate;
 
         protected Consts.ED3DImageAcq D3DAcqMode;
-        protected IntPtr m_hWndFooDirect3D;
+        protected IntPtr m_hWndDirect3D;
         public unsafe SiCAPID3DImageAcq(
             Consts.ED3DImageAcq eD3DAcq)
         {
             renderNotifyeDelegate = null;
 
             D3DAcqMode = eD3DAcq;
-            m_hWndFooDirect3D = IntPtr.Zero;
+            m_hWndDirect3D = IntPtr.Zero;
         }
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)

@@ -114,7 +114,7 @@ namespace VelleVan
         /// The native window handle; it is null until set elsewhere, so code must check it before
         /// use.
         /// </summary>
-        unsafe protected HWND__* m_hWndFooDirect3D;
+        unsafe protected HWND__* m_hWndDirect3D;
 
         /// <summary>
         /// Fields not listed here (cursor position, track-leave) start null anyway; no delegate is
@@ -133,7 +133,7 @@ namespace VelleVan
 
             m_eD3DScene = eD3DScene;
             // Unmanaged handle; this class does not free it.
-            m_hWndFooDirect3D = null;
+            m_hWndDirect3D = null;
         }
         ///-------------------------------
         /// Dispose pattern implementation

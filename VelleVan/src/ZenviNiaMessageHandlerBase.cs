@@ -115,11 +115,9 @@ namespace VelleVan
                 {
                     // The delegate must not be collected while native code can still call through
                     // the pointer taken from it.
-                    GCHandle gchProxy = GCHandle.Alloc(delProxy);
-                    _gchProxy = gchProxy;
+                    _gchProxy = GCHandle.Alloc(delProxy);
 
-                    IntPtr ipProxy = Marshal.GetFunctionPointerForDelegate(_proxy);
-                    _ipProxy = ipProxy;
+                    _ipProxy = Marshal.GetFunctionPointerForDelegate(_proxy);
 
                     if (_ipProxy != IntPtr.Zero)
                     {

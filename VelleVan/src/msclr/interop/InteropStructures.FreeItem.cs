@@ -11,7 +11,7 @@ namespace msclr.interop
 			SiSInterfaceDescItem* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -28,7 +28,7 @@ namespace msclr.interop
 			SiSComPortDescItem* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -45,7 +45,7 @@ namespace msclr.interop
 			SiSBaudRateDescItem* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -62,7 +62,7 @@ namespace msclr.interop
 			SiSViewOptionsItemInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -79,7 +79,7 @@ namespace msclr.interop
 			SiSParameterGroupItemInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -96,7 +96,7 @@ namespace msclr.interop
 			SiSTiBaseCompanyInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -113,7 +113,7 @@ namespace msclr.interop
 			SiSThumbnailFilterInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -130,7 +130,7 @@ namespace msclr.interop
 			SiSThumbnailModifyInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -147,7 +147,7 @@ namespace msclr.interop
 			SiSThumbnailOptionsInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -164,7 +164,7 @@ namespace msclr.interop
 			SiSAcqAddAreaInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -181,7 +181,7 @@ namespace msclr.interop
 			SiSThumbnailSelectInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -198,7 +198,7 @@ namespace msclr.interop
 			SiSMaterialClassInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -211,7 +211,7 @@ namespace msclr.interop
 			SiSTiBase* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.delete((void*)ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}

@@ -26,11 +26,10 @@ namespace msclr.interop
 			NativeBuffer* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeBuffer* ptr2 = ptr;
 				// The cleanup routine runs on the block while its memory is still allocated, so it
 				// must stay ahead of the delete.
-				Module1._Dest_T_SiGLFree(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiGLFree(ptr);
+				Module1.delete(ptr);
 				// Clearing the field makes any later call a no-op. Disposing twice, or finalizing
 				// after a dispose that got this far, then never frees the block twice.
 				toPtr = null;
@@ -45,9 +44,8 @@ namespace msclr.interop
 			NativeBuffer* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeBuffer* ptr2 = ptr;
-				Module1._Dest_T_SiGLFree(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiGLFree(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -70,7 +68,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -126,7 +124,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -163,9 +161,8 @@ namespace msclr.interop
 			NativeRecord* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeRecord* ptr2 = ptr;
-				Module1._Dest_T_SiInitDev(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiInitDev(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -175,9 +172,8 @@ namespace msclr.interop
 			NativeRecord* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeRecord* ptr2 = ptr;
-				Module1._Dest_T_SiInitDev(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiInitDev(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -193,7 +189,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -234,7 +230,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -269,9 +265,8 @@ namespace msclr.interop
 			NativeSession* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeSession* ptr2 = ptr;
-				Module1._Dest_T_SiSetCurComPort(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSetCurComPort(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -281,9 +276,8 @@ namespace msclr.interop
 			NativeSession* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeSession* ptr2 = ptr;
-				Module1._Dest_T_SiSetCurComPort(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSetCurComPort(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -299,7 +293,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -340,7 +334,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -375,9 +369,8 @@ namespace msclr.interop
 			NativeDevice* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeDevice* ptr2 = ptr;
-				Module1._Dest_T_SiSetBaudRate(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSetBaudRate(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -387,9 +380,8 @@ namespace msclr.interop
 			NativeDevice* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeDevice* ptr2 = ptr;
-				Module1._Dest_T_SiSetBaudRate(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSetBaudRate(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -405,7 +397,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -440,9 +432,8 @@ namespace msclr.interop
 			SiSAddDeviceInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				SiSAddDeviceInfo* ptr2 = ptr;
-				Module1._Dest_T_SiSAddDevice(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSAddDevice(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -452,9 +443,8 @@ namespace msclr.interop
 			SiSAddDeviceInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				SiSAddDeviceInfo* ptr2 = ptr;
-				Module1._Dest_T_SiSAddDevice(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSAddDevice(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -470,7 +460,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -505,9 +495,8 @@ namespace msclr.interop
 			NativeSettings* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeSettings* ptr2 = ptr;
-				Module1._Dest_T_SiSCheckDeviceConnection(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSCheckDeviceConnection(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -517,9 +506,8 @@ namespace msclr.interop
 			NativeSettings* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeSettings* ptr2 = ptr;
-				Module1._Dest_T_SiSCheckDeviceConnection(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSCheckDeviceConnection(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -535,7 +523,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -576,7 +564,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -611,9 +599,8 @@ namespace msclr.interop
 			NativeList* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeList* ptr2 = ptr;
-				Module1._Dest_T_PrepareDoubleLineBuffer(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_PrepareDoubleLineBuffer(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -623,9 +610,8 @@ namespace msclr.interop
 			NativeList* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeList* ptr2 = ptr;
-				Module1._Dest_T_PrepareDoubleLineBuffer(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_PrepareDoubleLineBuffer(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -641,7 +627,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -676,9 +662,8 @@ namespace msclr.interop
 			SiSDeviceConfigurationMCL* ptr = toPtr;
 			if (ptr != null)
 			{
-				SiSDeviceConfigurationMCL* ptr2 = ptr;
-				Module1._Dest_T_SiSGetDeviceConfigurationMCL(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetDeviceConfigurationMCL(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -688,9 +673,8 @@ namespace msclr.interop
 			SiSDeviceConfigurationMCL* ptr = toPtr;
 			if (ptr != null)
 			{
-				SiSDeviceConfigurationMCL* ptr2 = ptr;
-				Module1._Dest_T_SiSGetDeviceConfigurationMCL(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetDeviceConfigurationMCL(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -706,7 +690,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -741,9 +725,8 @@ namespace msclr.interop
 			NativeChannel* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeChannel* ptr2 = ptr;
-				Module1._Dest_T_SiGetLastError(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiGetLastError(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -753,9 +736,8 @@ namespace msclr.interop
 			NativeChannel* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeChannel* ptr2 = ptr;
-				Module1._Dest_T_SiGetLastError(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiGetLastError(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -771,7 +753,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -806,9 +788,8 @@ namespace msclr.interop
 			SiSDeviceConfigurationMCXL* ptr = toPtr;
 			if (ptr != null)
 			{
-				SiSDeviceConfigurationMCXL* ptr2 = ptr;
-				Module1._Dest_T_SiSGetDeviceConfigurationMCXL(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetDeviceConfigurationMCXL(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -818,9 +799,8 @@ namespace msclr.interop
 			SiSDeviceConfigurationMCXL* ptr = toPtr;
 			if (ptr != null)
 			{
-				SiSDeviceConfigurationMCXL* ptr2 = ptr;
-				Module1._Dest_T_SiSGetDeviceConfigurationMCXL(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetDeviceConfigurationMCXL(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -836,7 +816,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -871,9 +851,8 @@ namespace msclr.interop
 			NativeProfile* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeProfile* ptr2 = ptr;
-				Module1._Dest_T_SiSSetSensorTemperatureParams(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSSetSensorTemperatureParams(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -883,9 +862,8 @@ namespace msclr.interop
 			NativeProfile* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeProfile* ptr2 = ptr;
-				Module1._Dest_T_SiSSetSensorTemperatureParams(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSSetSensorTemperatureParams(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -901,7 +879,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -942,7 +920,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -977,9 +955,8 @@ namespace msclr.interop
 			NativeToken* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeToken* ptr2 = ptr;
-				Module1._Dest_T_SiSGetSensorTemperatureParams(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetSensorTemperatureParams(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -989,9 +966,8 @@ namespace msclr.interop
 			NativeToken* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeToken* ptr2 = ptr;
-				Module1._Dest_T_SiSGetSensorTemperatureParams(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetSensorTemperatureParams(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1007,7 +983,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1048,7 +1024,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1083,9 +1059,8 @@ namespace msclr.interop
 			NativeProperty* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeProperty* ptr2 = ptr;
-				Module1._Dest_T_SiSGetBaseCompanyInfo(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetBaseCompanyInfo(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1095,9 +1070,8 @@ namespace msclr.interop
 			NativeProperty* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeProperty* ptr2 = ptr;
-				Module1._Dest_T_SiSGetBaseCompanyInfo(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSGetBaseCompanyInfo(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1113,7 +1087,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1148,9 +1122,8 @@ namespace msclr.interop
 			NativeQueue* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeQueue* ptr2 = ptr;
-				Module1._Dest_T_SiS_EVT_DestroyCam2(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiS_EVT_DestroyCam2(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1160,9 +1133,8 @@ namespace msclr.interop
 			NativeQueue* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeQueue* ptr2 = ptr;
-				Module1._Dest_T_SiS_EVT_DestroyCam2(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiS_EVT_DestroyCam2(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1178,7 +1150,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1219,7 +1191,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1254,9 +1226,8 @@ namespace msclr.interop
 			NativeTable* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeTable* ptr2 = ptr;
-				Module1._Dest_T_SiSReadThumbnailImage(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSReadThumbnailImage(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1266,9 +1237,8 @@ namespace msclr.interop
 			NativeTable* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeTable* ptr2 = ptr;
-				Module1._Dest_T_SiSReadThumbnailImage(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSReadThumbnailImage(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1284,7 +1254,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1325,7 +1295,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1360,9 +1330,8 @@ namespace msclr.interop
 			NativeStream* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeStream* ptr2 = ptr;
-				Module1._Dest_T_SiSDefaultThumbnailImage(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSDefaultThumbnailImage(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1372,9 +1341,8 @@ namespace msclr.interop
 			NativeStream* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeStream* ptr2 = ptr;
-				Module1._Dest_T_SiSDefaultThumbnailImage(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSDefaultThumbnailImage(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1390,7 +1358,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1431,7 +1399,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1466,9 +1434,8 @@ namespace msclr.interop
 			NativeRegion* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeRegion* ptr2 = ptr;
-				Module1._Dest_T_SiS_CNV_SetSleepMode2(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiS_CNV_SetSleepMode2(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1478,9 +1445,8 @@ namespace msclr.interop
 			NativeRegion* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeRegion* ptr2 = ptr;
-				Module1._Dest_T_SiS_CNV_SetSleepMode2(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiS_CNV_SetSleepMode2(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1496,7 +1462,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1537,7 +1503,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1572,9 +1538,8 @@ namespace msclr.interop
 			NativeVector* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeVector* ptr2 = ptr;
-				Module1._Dest_T_SiSThumbnailImage(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSThumbnailImage(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1584,9 +1549,8 @@ namespace msclr.interop
 			NativeVector* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeVector* ptr2 = ptr;
-				Module1._Dest_T_SiSThumbnailImage(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiSThumbnailImage(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1602,7 +1566,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1643,7 +1607,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1678,9 +1642,8 @@ namespace msclr.interop
 			NativeBufferList* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeBufferList* ptr2 = ptr;
-				Module1._Dest_T_SiS_CNV_ExecSyncCroppingOption(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiS_CNV_ExecSyncCroppingOption(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1690,9 +1653,8 @@ namespace msclr.interop
 			NativeBufferList* ptr = toPtr;
 			if (ptr != null)
 			{
-				NativeBufferList* ptr2 = ptr;
-				Module1._Dest_T_SiS_CNV_ExecSyncCroppingOption(ptr2);
-				Module1.delete((void*)ptr2);
+				Module1._Dest_T_SiS_CNV_ExecSyncCroppingOption(ptr);
+				Module1.delete(ptr);
 				toPtr = null;
 			}
 		}
@@ -1708,7 +1670,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else
@@ -1749,7 +1711,7 @@ namespace msclr.interop
 				}
 				finally
 				{
-					((IDisposable)context).Dispose();
+					context.Dispose();
 				}
 			}
 			else

@@ -12,9 +12,9 @@ namespace msclr.interop
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose(bool c)
+		protected virtual void Dispose(bool disposing)
 		{
-			if (c)
+			if (disposing)
 			{
 				// Called from destructor
 				try

@@ -9,7 +9,7 @@ namespace VelleVan
     /// Interface for functions that are called in lua scripts. Lua functions are id req functions with lua params and return-values
     /// and id not functions.
     /// </summary>
-    public interface NorveLor
+    public interface SiILuaGlue
     {
         /// <summary>
         /// Registers all lua relevant function in the lua environment
