@@ -361,7 +361,7 @@ namespace FenraNo.Position
 			/// <summary>
 			/// get all commands this group should manage
 			/// it looks up the _anchor.positionKeyElementPairs
-			/// and pick out everything with IPostionZClicked
+			/// and pick out everything with SiIPositionAnchorClicked
 			/// </summary>
 			public override IEnumerable<SiIZPositionItem> GetGroupItems()
 			{

@@ -315,7 +315,7 @@ namespace FenraNo.StepMenu {
 
             FrameworkElementFactory factory = new FrameworkElementFactory(typeof(StackPanel));
             factory.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
-            // Important: Namess must match SiCStepMenuPresenter!
+            // Important: Names must match SiCStepMenuPresenter!
             factory.SetValue(FrameworkElement.NameProperty, "PART_StepMenuItemsPanel");
 
             defaultItemsPanelTemplate = new ItemsPanelTemplate(factory);
