@@ -195,8 +195,7 @@ namespace VelleVan
                 // lifetime, because the garbage collector would otherwise reclaim it while native
                 // code still holds the function pointer. The pointer is made once and then reused.
                 // While m_delegate is null the result is IntPtr.Zero.
-                IntPtr ptrToCallback = Marshal.GetFunctionPointerForDelegate(m_luaCallbackStdCall);
-                m_FunctionPointerStdCall = ptrToCallback;
+                m_FunctionPointerStdCall = Marshal.GetFunctionPointerForDelegate(m_luaCallbackStdCall);
             }
             return m_FunctionPointerStdCall;
         }
@@ -216,8 +215,7 @@ namespace VelleVan
                 }
                 // As above, m_luaCallbackCDecl keeps the marshalled delegate alive for as long as
                 // the cached pointer may be called.
-                IntPtr ptrToCallback = Marshal.GetFunctionPointerForDelegate(m_luaCallbackCDecl);
-                m_FunctionPointerCDecl = ptrToCallback;
+                m_FunctionPointerCDecl = Marshal.GetFunctionPointerForDelegate(m_luaCallbackCDecl);
             }
             return m_FunctionPointerCDecl;
         }

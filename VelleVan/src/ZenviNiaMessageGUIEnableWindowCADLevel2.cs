@@ -50,7 +50,7 @@ namespace VelleVan
 			// Catching everything keeps exceptions from crossing back into the native caller.
 			try {
 				if(GetDelegate() != null) { // je zaregistrovany nejaky delegat ?
-					((MsgDelegate)GetDelegate())((Consts.EWorkflowMessageMapCAD)eElement, bEnableWindow);
+					((MsgDelegate)GetDelegate())(eElement, bEnableWindow);
 				}
 			} catch(Exception obj) {
 				// Debug.WriteLine writes only in debug builds, while OnError runs in every build.

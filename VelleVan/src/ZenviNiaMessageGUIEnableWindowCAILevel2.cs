@@ -50,7 +50,7 @@ namespace VelleVan
 			try {
 				// With no delegate registered, the message is ignored without error.
 				if(GetDelegate() != null) { // je zaregistrovany nejaky delegat ?
-					((MsgDelegate)GetDelegate())((Consts.EWorkflowMessageMapLevel2Acquisition)eElement, bEnableWindow);
+					((MsgDelegate)GetDelegate())(eElement, bEnableWindow);
 				}
 			} catch(Exception obj) {
 				Debug.WriteLine(obj);

@@ -49,7 +49,7 @@ namespace VelleVan
 			// The catch keeps any exception from leaving this callback into native code.
 			try {
 				if(GetDelegate() != null) { // je zaregistrovany nejaky delegat ?
-					((MsgDelegate)GetDelegate())((Consts.EWorkflowMessageMapLevel2Mill)eElement, bEnableWindow);
+					((MsgDelegate)GetDelegate())(eElement, bEnableWindow);
 				}
 			} catch(Exception obj) {
 				// Logging happens only in debug builds, while OnError reports in all of them.
